@@ -256,6 +256,11 @@ namespace WinSC.Forms
                 return;
             }
 
+            if (FMain.Settings.ContainsKey("K_設定画面_選択タブ"))
+                FMain.Settings["K_設定画面_選択タブ"] = this.tab環境設定.SelectedIndex.ToString();
+            else
+                FMain.Settings.Add("K_設定画面_選択タブ", this.tab環境設定.SelectedIndex.ToString());
+
             //設定ファイルに保存。
             File.WriteAllText(Path.Combine("設定情報", "Winスク環境設定.json"), JsonConvert.SerializeObject(FMain.Settings, Formatting.Indented));
 
@@ -273,11 +278,6 @@ namespace WinSC.Forms
             // Either failure keeps the form open.
             if (!FMain.ホットキー設定_アクティブウィンドウ() | !FMain.ホットキー設定_デスクトップ全体())
                 e.Cancel = true;
-
-            if (FMain.Settings.ContainsKey("K_設定画面_選択タブ"))
-                FMain.Settings["K_設定画面_選択タブ"] = this.tab環境設定.SelectedIndex.ToString();
-            else
-                FMain.Settings.Add("K_設定画面_選択タブ", this.tab環境設定.SelectedIndex.ToString());
         }
 
         /// <summary>
@@ -583,31 +583,10 @@ namespace WinSC.Forms
             }
 
             // If the zip holds no settings JSON, the dictionary starts empty and is built only
-            // from the defaults below.
-            if (File.Exists(Path.Combine("設定情報", "Winスク環境設定.json")))
-                FMain.Settings = JsonConvert.DeserializeObject<Dictionary<string, string>>(File.ReadAllText(Path.Combine("設定情報", "Winスク環境設定.json")));
-            else
-                FMain.Settings = new Dictionary<string, string>();
-
-            // These defaults apply only to keys missing after import. Some differ from the
-            // fallbacks in FSetting_Load: the action defaults to printing here but to image file
-            // there.
-            if (!FMain.Settings.ContainsKey("K_ホットキー_アクティブウィンドウ")) FMain.Settings.Add("K_ホットキー_アクティブウィンドウ", "Alt + PrintScreen");
-            if (!FMain.Settings.ContainsKey("K_ホットキー_デスクトップ全体")) FMain.Settings.Add("K_ホットキー_デスクトップ全体", "PrintScreen");
-
-            if (!FMain.Settings.ContainsKey("K_画面取得後_アクション")) FMain.Settings.Add("K_画面取得後_アクション", "プリンター印刷");
-            if (!FMain.Settings.ContainsKey("K_画面取得後_画像ファイル_保存場所")) FMain.Settings.Add("K_画面取得後_画像ファイル_保存場所", Environment.GetFolderPath(Environment.SpecialFolder.MyPictures));
-            if (!FMain.Settings.ContainsKey("K_画面取得後_プリンター印刷_プリンター")) FMain.Settings.Add("K_画面取得後_プリンター印刷_プリンター", FMain.printDoc.PrinterSettings.PrinterName);
-            if (!FMain.Settings.ContainsKey("K_画面取得後_プリンター印刷_向き")) FMain.Settings.Add("K_画面取得後_プリンター印刷_向き", "横");
-            if (!FMain.Settings.ContainsKey("K_画面取得後_プリンター印刷_プレビュー")) FMain.Settings.Add("K_画面取得後_プリンター印刷_プレビュー", "直接印刷");
-
-            if (!FMain.Settings.ContainsKey("K_詳細設定_ヘッダー印刷_有効")) FMain.Settings.Add("K_詳細設定_ヘッダー印刷_有効", "True");
-            if (!FMain.Settings.ContainsKey("K_詳細設定_ヘッダー印刷_日付")) FMain.Settings.Add("K_詳細設定_ヘッダー印刷_日付", "True");
-            if (!FMain.Settings.ContainsKey("K_詳細設定_ヘッダー印刷_時刻")) FMain.Settings.Add("K_詳細設定_ヘッダー印刷_時刻", "True");
-            if (!FMain.Settings.ContainsKey("K_詳細設定_ヘッダー印刷_コンピューター名")) FMain.Settings.Add("K_詳細設定_ヘッダー印刷_コンピューター名", "True");
-            if (!FMain.Settings.ContainsKey("K_詳細設定_ヘッダー印刷_ユーザー名")) FMain.Settings.Add("K_詳細設定_ヘッダー印刷_ユーザー名", "True");
-            if (!FMain.Settings.ContainsKey("K_詳細設定_ヘッダー印刷_固定名称")) FMain.Settings.Add("K_詳細設定_ヘッダー印刷_固定名称", "False");
-            if (!FMain.Settings.ContainsKey("K_詳細設定_ヘッダー印刷_固定名称_文字")) FMain.Settings.Add("K_詳細設定_ヘッダー印刷_固定名称_文字", string.Empty);
+            // from the defaults in FMain.設定読込. These defaults apply only to keys missing after
+            // import. Some differ from the fallbacks in FSetting_Load: the action defaults to
+            // printing there but to image file in FSetting_Load.
+            FMain.設定読込();
 
             // Re-runs the load logic with null arguments so the controls show the imported
             // dictionary. FSetting_Load clears the lists itself, so nothing is duplicated.
