@@ -222,6 +222,9 @@ namespace WinSC.Forms
             FMain.printDoc.DefaultPageSettings.Landscape = FMain.Settings.S("K_画面取得後_プリンター印刷_向き") == "横";
 
             FMain.m_印刷画像 = 画像;
+            // Mono's print preview leaves its own controller on printDoc and uses it again, so each
+            // print starts from a plain one.
+            FMain.printDoc.PrintController = new StandardPrintController();
             if (FMain.Settings.S("K_画面取得後_プリンター印刷_プレビュー") == "プレビュー表示")
             {
                 using (var dialog = new PrintPreviewDialog())
