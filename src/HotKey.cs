@@ -5,10 +5,10 @@ using System.Windows.Forms;
 namespace WinSC
 {
     /// <summary>
-    /// One system-wide hotkey, registered with user32's RegisterHotKey on a window handle of its
-    /// own. Dispose unregisters it.
+    /// One system-wide hotkey, registered with user32's RegisterHotKey on the window handle of a
+    /// hidden control of its own. Dispose unregisters it.
     /// </summary>
-    public class HotKey : NativeWindow, IDisposable
+    public class HotKey : Control
     {
         #region フィールド
 
@@ -34,8 +34,7 @@ namespace WinSC
         /// <param name="キー">A key with its modifiers, such as Keys.Alt | Keys.PrintScreen.</param>
         public HotKey(Keys キー)
         {
-            // Mono needs a caption, else CreateHandle throws.
-            this.CreateHandle(new CreateParams() { Caption = String.Empty });
+            this.CreateHandle();
 
             var 修飾 = ((キー & Keys.Alt) != 0 ? MOD_ALT : 0) | ((キー & Keys.Control) != 0 ? MOD_CONTROL : 0) | ((キー & Keys.Shift) != 0 ? MOD_SHIFT : 0);
             this.Registered = RegisterHotKey(this.Handle, 1, 修飾, (Int32)(キー & Keys.KeyCode));
@@ -58,12 +57,12 @@ namespace WinSC
             base.WndProc(ref m);
         }
 
-        public void Dispose()
+        protected override void Dispose(Boolean disposing)
         {
-            if (this.Registered)
+            if (disposing && this.Registered)
                 UnregisterHotKey(this.Handle, 1);
             this.Registered = false;
-            this.DestroyHandle();
+            base.Dispose(disposing);
         }
 
         #endregion メソッド
