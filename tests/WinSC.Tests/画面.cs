@@ -84,14 +84,15 @@ namespace WinSC.Tests
         }
 
         /// <summary>
-        /// Closes the message box with this caption when it opens, keeping its caption in 記録.
+        /// Presses OK on the message box with this caption when it opens, keeping its caption in
+        /// 記録.
         /// </summary>
         public static void メッセージを閉じる(String 見出し, Action<String> 記録 = null)
         {
-            表示時(f => f.Text == 見出し, f =>
+            表示時(f => f.GetType().Name == "MessageBoxForm" && f.Text == 見出し, f =>
             {
                 記録?.Invoke(f.Text);
-                f.Close();
+                ボタン(f, "OK").PerformClick();
             });
         }
 
@@ -153,6 +154,21 @@ namespace WinSC.Tests
             }
         }
 
+        public static void キー(String キー)
+        {
+            コマンド("xdotool", "key " + キー);
+        }
+
+        /// <summary>
+        /// Puts the pointer on the control. With no window manager, X keeps the keyboard focus on
+        /// the window under the pointer, so that window is the one in front.
+        /// </summary>
+        public static void マウスを置く(Control 部品)
+        {
+            var 範囲 = 部品.RectangleToScreen(部品.ClientRectangle);
+            コマンド("xdotool", "mousemove " + (範囲.X + 範囲.Width / 2) + " " + (範囲.Y + 範囲.Height / 2));
+        }
+
         private static void 後で(Action 処理)
         {
             var timer = new System.Windows.Forms.Timer() { Interval = 10 };
@@ -175,6 +191,7 @@ namespace WinSC.Tests
             }
             catch (Exception ex)
             {
+                Console.Error.WriteLine(ex);
                 s_失敗 = s_失敗 ?? ex;
                 foreach (var form in Application.OpenForms.Cast<Form>().Where(f => !(f is FMain)).ToList())
                     form.Dispose();
