@@ -101,13 +101,7 @@ namespace WinSC.Tests
                     Assert.Equal("縦", FMain.Settings["K_画面取得後_プリンター印刷_向き"]);
 
                     画面.メッセージを閉じる("Winスク");
-                    画面.表示時(d => d.Text == "Open", d =>
-                    {
-                        foreach (var c in 画面.Descendants(d))
-                            if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
-                                c.Text = Path.Combine(出力先, "Winスク設定情報.zip");
-                        画面.ボタン(d, "Open").PerformClick();
-                    });
+                    画面.表示時(d => d.Text == "Open", d => 画面.ファイルを開く(d, Path.Combine(出力先, "Winスク設定情報.zip")));
                     String 完了 = null;
                     画面.メッセージを閉じる("", m => 完了 = m);
                     画面.部品<Button>(f, "btn詳細設定_インポート").PerformClick();
@@ -131,13 +125,7 @@ namespace WinSC.Tests
                 画面.表示時(f => f is FSetting, f =>
                 {
                     画面.部品<TabControl>(f, "tab環境設定").SelectedIndex = 2;
-                    画面.表示時(d => d.Text == "Open", d =>
-                    {
-                        foreach (var c in 画面.Descendants(d))
-                            if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
-                                c.Text = Path.Combine(作業, "設定.zip");
-                        画面.ボタン(d, "Open").PerformClick();
-                    });
+                    画面.表示時(d => d.Text == "Open", d => 画面.ファイルを開く(d, Path.Combine(作業, "設定.zip")));
                     String 見出し = null;
                     画面.メッセージを閉じる("修正", m => 見出し = m);
                     画面.部品<Button>(f, "btn詳細設定_インポート").PerformClick();

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -17,6 +18,7 @@ namespace WinSC.Tests
         [Fact]
         public void プリンタ設定ボタンは選んだ部数をプリンター別に残し_次に開くとそれを示す()
         {
+            Assert.Contains("PDF", PrinterSettings.InstalledPrinters.Cast<String>());
             画面.作業フォルダー("K_画面取得後_アクション", "プリンター印刷", "K_画面取得後_プリンター印刷_プリンター", "PDF");
             Decimal 次の部数 = 0;
             画面.起動(main =>
@@ -52,6 +54,7 @@ namespace WinSC.Tests
         [Fact]
         public void 印刷の設定で取得すると_横向き一枚にヘッダーと画像を印刷する()
         {
+            Assert.Contains("PDF", PrinterSettings.InstalledPrinters.Cast<String>());
             var 出力先 = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
             Directory.CreateDirectory(出力先);
             var 前 = Directory.GetFiles(出力先, "*.pdf");

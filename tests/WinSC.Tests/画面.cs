@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -51,12 +52,16 @@ namespace WinSC.Tests
         /// <summary>
         /// Starts FMain and runs 手順 once it is shown; FMain is closed after it.
         /// </summary>
-        public static void 起動(Action<FMain> 手順)
+        public static void 起動(Action<FMain> 手順, [CallerMemberName] String テスト = null)
         {
             s_失敗 = null;
             var main = new FMain();
             main.Shown += (s, e) => 後で(() => { try { 手順(main); } finally { main.Close(); } });
-            Application.Run(main);
+            // A dialog that nothing closes would hold the run; end it with the test's name instead.
+            using (new System.Threading.Timer(_ => { Console.Error.WriteLine(テスト + ": did not end within two minutes"); Environment.Exit(1); }, null, 120000, Timeout.Infinite))
+            {
+                Application.Run(main);
+            }
             if (s_失敗 != null)
                 ExceptionDispatchInfo.Capture(s_失敗).Throw();
         }
@@ -127,6 +132,15 @@ namespace WinSC.Tests
             }
             tree.SelectedNode = node;
             ボタン(dialog, "OK").PerformClick();
+        }
+
+        /// <summary>
+        /// Types the file's path into Mono's open-file dialog and presses Open.
+        /// </summary>
+        public static void ファイルを開く(Form dialog, String パス)
+        {
+            Descendants(dialog).OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = パス;
+            ボタン(dialog, "Open").PerformClick();
         }
 
         /// <summary>
