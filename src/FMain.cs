@@ -216,9 +216,10 @@ namespace WinSC.Forms
         private static void 印刷(Bitmap 画像)
         {
             var プリンター = FMain.Settings.S("K_画面取得後_プリンター印刷_プリンター");
+            var 設定ファイル = Path.Combine("設定情報", "Winスク-" + FMain.ReplaceInvalidFileChar(プリンター, '_') + ".dat");
             FMain.printDoc.PrinterSettings.PrinterName = プリンター;
-            if (File.Exists(Path.Combine("設定情報", "Winスク-" + FMain.ReplaceInvalidFileChar(プリンター, '_') + ".dat")))
-                FMain.LoadPrinterSetting(プリンター, Path.Combine("設定情報", "Winスク-" + FMain.ReplaceInvalidFileChar(プリンター, '_') + ".dat"));
+            if (File.Exists(設定ファイル))
+                FMain.LoadPrinterSetting(プリンター, 設定ファイル);
             FMain.printDoc.DefaultPageSettings.Landscape = FMain.Settings.S("K_画面取得後_プリンター印刷_向き") == "横";
 
             FMain.m_印刷画像 = 画像;
