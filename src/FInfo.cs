@@ -12,11 +12,6 @@ namespace WinSC.Forms
     {
         #region Windowsフォーム デザイナー生成
 
-        /// <summary>
-        /// 必要なデザイナー変数です。
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
         private System.Windows.Forms.Label lbl名称;
         private System.Windows.Forms.Label lblバージョン;
         private System.Windows.Forms.Label lblCopyright;
@@ -45,21 +40,6 @@ namespace WinSC.Forms
         }
 
         #region 自動生成
-
-        /// <summary>
-        /// 使用中のリソースをすべてクリーンアップします。
-        /// </summary>
-        protected override void Dispose(Boolean disposing)
-        {
-            if (disposing)
-            {
-                if (components != null)
-                {
-                    components.Dispose();
-                }
-            }
-            base.Dispose(disposing);
-        }
 
         /// <summary>
         /// デザイナ サポートに必要なメソッドです。このメソッドの内容を

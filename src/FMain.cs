@@ -48,11 +48,6 @@ namespace WinSC.Forms
 
         #region Windowsフォーム デザイナー生成
 
-        /// <summary>
-        /// 必要なデザイナー変数です。
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
         internal System.Windows.Forms.Button btn環境設定;
 
         #endregion Windowsフォーム デザイナー生成
@@ -334,21 +329,6 @@ namespace WinSC.Forms
         }
 
         #region 自動生成
-
-        /// <summary>
-        /// 使用中のリソースをすべてクリーンアップします。
-        /// </summary>
-        protected override void Dispose(Boolean disposing)
-        {
-            if (disposing)
-            {
-                if (components != null)
-                {
-                    components.Dispose();
-                }
-            }
-            base.Dispose(disposing);
-        }
 
         /// <summary>
         /// デザイナ サポートに必要なメソッドです。このメソッドの内容を

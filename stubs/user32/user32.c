@@ -117,8 +117,8 @@ int RegisterHotKey(long hwnd, int id, unsigned mods, unsigned vk)
     begin();
     for (int i = 0; i < 4; i++)
         XGrabKey(dpy, k.code, k.state | locks[i], DefaultRootWindow(dpy), False, GrabModeAsync, GrabModeAsync);
-    int ok = end();
-    begin();
+    XSync(dpy, False);
+    int ok = !failed;
     if (ok)
         keys[nkeys++] = k;
     else
