@@ -556,13 +556,17 @@ namespace WinSC.Forms
                 インポート前ファイル名 = dialog.FileName;
             }
 
+            // All top-level files are deleted first because ZipFile.ExtractToDirectory throws
+            // when a target file already exists. Subfolders are left alone. A copy of each is kept
+            // in 退避フォルダ and put back when the extraction fails.
+            var 退避フォルダ = new DirectoryInfo(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()));
             try
             {
-                // All top-level files are deleted first because ZipFile.ExtractToDirectory throws
-                // when a target file already exists. Subfolders are left alone.
+                退避フォルダ.Create();
                 var di = new DirectoryInfo("設定情報");
                 foreach (var fi in di.GetFiles())
                 {
+                    fi.CopyTo(Path.Combine(退避フォルダ.FullName, fi.Name));
                     fi.Delete();
                 }
             }
@@ -578,8 +582,16 @@ namespace WinSC.Forms
             }
             catch (Exception ex)
             {
+                foreach (var fi in new DirectoryInfo("設定情報").GetFiles())
+                    fi.Delete();
+                foreach (var fi in 退避フォルダ.GetFiles())
+                    fi.CopyTo(Path.Combine("設定情報", fi.Name));
                 MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
+            }
+            finally
+            {
+                退避フォルダ.Delete(true);
             }
 
             // If the zip holds no settings JSON, the dictionary starts empty and is built only

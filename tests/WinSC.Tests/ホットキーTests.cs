@@ -115,6 +115,32 @@ namespace WinSC.Tests
         }
 
         [Fact]
+        public void 壊れたzipのインポートは知らせて_元の設定ファイルを残す()
+        {
+            var 作業 = 画面.作業フォルダー("K_画面取得後_アクション", "画像ファイル");
+            var 設定 = File.ReadAllText(Path.Combine("設定情報", "Winスク環境設定.json"));
+            File.WriteAllText(Path.Combine("設定情報", "Winスク-PDF.dat"), "{}");
+            File.WriteAllText(Path.Combine(作業, "壊れた.zip"), "zipではない");
+            画面.起動(main =>
+            {
+                画面.表示時(f => f is FSetting, f =>
+                {
+                    画面.部品<TabControl>(f, "tab環境設定").SelectedIndex = 2;
+                    画面.メッセージを閉じる("Winスク");
+                    画面.表示時(d => d.Text == "Open", d => 画面.ファイルを開く(d, Path.Combine(作業, "壊れた.zip")));
+                    String 見出し = null;
+                    画面.メッセージを閉じる("エラー", m => 見出し = m);
+                    画面.部品<Button>(f, "btn詳細設定_インポート").PerformClick();
+                    Assert.NotNull(見出し);
+                    Assert.Equal(設定, File.ReadAllText(Path.Combine("設定情報", "Winスク環境設定.json")));
+                    Assert.Equal("{}", File.ReadAllText(Path.Combine("設定情報", "Winスク-PDF.dat")));
+                    画面.部品<Button>(f, "btn閉じる").PerformClick();
+                });
+                画面.部品<Button>(main, "btn環境設定").PerformClick();
+            });
+        }
+
+        [Fact]
         public void 直すべき欄のあるzipをインポートすると知らせて画面取得後タブを開く()
         {
             var 作業 = 画面.作業フォルダー("K_画面取得後_アクション", "画像ファイル", "K_画面取得後_画像ファイル_保存場所", "/存在しない");
