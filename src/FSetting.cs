@@ -597,7 +597,7 @@ namespace WinSC.Forms
             // If the zip holds no settings JSON, the dictionary starts empty and is built only
             // from the defaults in FMain.設定読込. These defaults apply only to keys missing after
             // import. Some differ from the fallbacks in FSetting_Load: the action defaults to
-            // printing there but to image file in FSetting_Load.
+            // printing in FMain.設定読込 but to image file in FSetting_Load.
             FMain.設定読込();
 
             // Re-runs the load logic with null arguments so the controls show the imported
