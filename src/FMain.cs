@@ -310,7 +310,7 @@ namespace WinSC.Forms
         /// <summary>
         /// The printer dialog on printDoc for the printer. What the user chooses stays in printDoc.
         /// </summary>
-        public static void ShowPrinterDaialog(String printer)
+        public static void ShowPrinterDialog(String printer)
         {
             FMain.printDoc.PrinterSettings.PrinterName = printer;
             using (var dialog = new PrintDialog())

@@ -437,7 +437,7 @@ namespace WinSC.Forms
                 FMain.LoadPrinterSetting(this.cbo画面取得後_プリンター印刷_プリンター.Text, Path.Combine("設定情報", "Winスク-" + FMain.ReplaceInvalidFileChar(this.cbo画面取得後_プリンター印刷_プリンター.Text, '_') + ".dat"));
             Cursor.Current = Cursors.Default;
 
-            FMain.ShowPrinterDaialog(cbo画面取得後_プリンター印刷_プリンター.Text);
+            FMain.ShowPrinterDialog(cbo画面取得後_プリンター印刷_プリンター.Text);
 
             Cursor.Current = Cursors.WaitCursor;
             FMain.SavePrinterSetting(this.cbo画面取得後_プリンター印刷_プリンター.Text, Path.Combine("設定情報", "Winスク-" + FMain.ReplaceInvalidFileChar(this.cbo画面取得後_プリンター印刷_プリンター.Text, '_') + ".dat"));
